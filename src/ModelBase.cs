@@ -1,0 +1,9 @@
+namespace Alpata.Model.General
+{
+    /// <summary>
+    /// Base of the e-document entities; its key comes from ModelCoreBase.
+    /// </summary>
+    public class ModelBase : ModelCoreBase
+    {
+    }
+}
